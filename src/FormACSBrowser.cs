@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using TCS.Desk.Code.Controls;
 using TCS.Desk.Code.Enums;
 using TCS.Desk.Code.Utils;
-using TCS.Desk.Code.Events;
 
 using POLibrary.Model;
 using POLibrary.Model.Types;

@@ -15,7 +15,6 @@ using EldaVio.Browser;
 using TCS.Desk.Code;
 using TCS.Desk.Code.Enums;
 using TCS.Desk.Code.Utils;
-using TCS.Lib.Code.Utils;
 
 namespace EldaVio
 {
