@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using POLibrary.Model;
+using POLibrary.Model.DataAccessLayer;
 using TCS.Desk.Data;
 
 namespace EldaVio
@@ -31,12 +32,6 @@ namespace EldaVio
         public string FTPMDBSubfolder { get; set; }
         public string ExportCatalog { get; set; }
 
-        private static System.Configuration.Configuration Open()
-        {
-            ExeConfigurationFileMap map = new ExeConfigurationFileMap { ExeConfigFilename = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile };
-            return ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None);
-        }
-
         private static PropertyInfo[] Settings
         {
             get { return typeof(AppConfiguration).GetProperties().Where(p => p.GetSetMethod() != null).ToArray(); }
@@ -45,7 +40,7 @@ namespace EldaVio
         public static AppConfiguration Load()
         {
             AppConfiguration configuration = new AppConfiguration();
-            KeyValueConfigurationCollection settings = Open().AppSettings.Settings;
+            KeyValueConfigurationCollection settings = DAL.OpenConfiguration().AppSettings.Settings;
             foreach (PropertyInfo p in Settings.Where(p => settings[p.Name] != null))
                 p.SetValue(configuration, Convert.ChangeType(settings[p.Name].Value, p.PropertyType));
             return configuration;
@@ -57,7 +52,7 @@ namespace EldaVio
         {
             try
             {
-                System.Configuration.Configuration config = Open();
+                System.Configuration.Configuration config = DAL.OpenConfiguration();
                 foreach (PropertyInfo p in Settings)
                 {
                     config.AppSettings.Settings.Remove(p.Name);

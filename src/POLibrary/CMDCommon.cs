@@ -1,5 +1,4 @@
 using System;
-using System.Configuration;
 using System.Data;
 using POLibrary.Model.DataAccessLayer;
 using TCS.Desk.Code.Utils;
@@ -14,12 +13,12 @@ namespace POLibrary.Model
     {
         public static bool isTestEnvironment()
         {
-            return ConfigurationManager.AppSettings["TestEnvironment"] == "true";
+            return DAL.Setting("TestEnvironment") == "true";
         }
 
         public static string EnvironmentDescription()
         {
-            return ConfigurationManager.AppSettings["EnvironmentDescription"] ?? string.Empty;
+            return DAL.Setting("EnvironmentDescription") ?? string.Empty;
         }
 
         public static DataTable ACSGet(int id, int idCorso, string descrizione, DateTime dataInizioDal, DateTime dataInizioAl, DateTime dataFineDal, DateTime dataFineAl,

@@ -33,6 +33,19 @@ namespace POLibrary.Model.DataAccessLayer
             }
         }
 
+        /// <summary>The program's config file, read anew at each call.</summary>
+        public static System.Configuration.Configuration OpenConfiguration()
+        {
+            ExeConfigurationFileMap map = new ExeConfigurationFileMap { ExeConfigFilename = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile };
+            return ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None);
+        }
+
+        public static string Setting(string name)
+        {
+            KeyValueConfigurationElement setting = OpenConfiguration().AppSettings.Settings[name];
+            return setting == null ? null : setting.Value;
+        }
+
         public static DataTable Query(string sql, params object[] args)
         {
             return Run(sql, args, cmd =>
