@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Text;
 using UglyToad.PdfPig.Core;
 using UglyToad.PdfPig.Content;
 using UglyToad.PdfPig.Fonts.Standard14Fonts;
@@ -26,11 +28,18 @@ namespace EldaVio.Classi
                     page = builder.AddPage(PageSize.A4);
                     y = 800;
                 }
-                page.AddText(line, 10, new PdfPoint(30, y), font);
+                page.AddText(Latin(line), 10, new PdfPoint(30, y), font);
                 y -= 15;
             }
             if (page == null) builder.AddPage(PageSize.A4);
             return builder.Build();
+        }
+
+        /// <summary>The text without accents and with "?" for what the standard fonts lack.</summary>
+        private static string Latin(string text)
+        {
+            return new string(text.Normalize(NormalizationForm.FormD).Where(c => CharUnicodeInfo.GetUnicodeCategory(c) != UnicodeCategory.NonSpacingMark)
+                .Select(c => c < ' ' ? ' ' : c < 127 ? c : '?').ToArray());
         }
 
         /// <summary>Writes the table's column names and rows as Presenze.pdf on the Desktop.</summary>
