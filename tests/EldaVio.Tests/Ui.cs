@@ -12,7 +12,8 @@ namespace EldaVio.Tests
 {
     /// <summary>
     /// Drives the program as a user does: a job runs while each modal dialog that comes up is
-    /// handed, in order, to the next step, which fills it in and answers it.
+    /// handed, in order, to the next step, which fills it in and answers it; a dialog with no step
+    /// left fails the test.
     /// </summary>
     public static class Ui
     {
@@ -29,8 +30,14 @@ namespace EldaVio.Tests
             timer.Tick += (s, e) =>
             {
                 Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
-                if (top == null || top == last || queue.Count == 0) return;
+                if (top == null || top == last) return;
                 last = top;
+                if (queue.Count == 0)
+                {
+                    error = new InvalidOperationException("Unexpected dialog: " + top.Text);
+                    top.DialogResult = DialogResult.Cancel;
+                    return;
+                }
                 try { queue.Dequeue()(top); }
                 catch (Exception exc) { error = exc; top.DialogResult = DialogResult.Cancel; }
             };
