@@ -24,15 +24,9 @@ namespace EldaVio.Tests
             main.Dispose();
         }
 
-        private List<string> Titles(string handler, int column = 1)
+        private List<string> Titles(string handler)
         {
-            List<string> titles = null;
-            Ui.Run(() => Ui.Invoke(main, handler), Ui.Do<FormListBrowser>(f =>
-            {
-                titles = f.ListResult.Items.Cast<ListViewItem>().Select(i => i.SubItems[column].Text).ToList();
-                f.Close();
-            }));
-            return titles;
+            return Ui.List(main, handler);
         }
 
         [Fact]

@@ -113,6 +113,18 @@ namespace EldaVio.Tests
             form.GetType().GetMethod(handler, Any).Invoke(form, new object[] { null, EventArgs.Empty });
         }
 
+        /// <summary>The texts of one column of the list that the form's handler opens.</summary>
+        public static List<string> List(Form owner, string handler, int column = 1)
+        {
+            List<string> texts = null;
+            Run(() => Invoke(owner, handler), Do<FormListBrowser>(f =>
+            {
+                texts = f.ListResult.Items.Cast<ListViewItem>().Select(i => i.SubItems[column].Text).ToList();
+                f.Close();
+            }));
+            return texts;
+        }
+
         public static Action<Form> Login(string user, string password)
         {
             return Do<FormLogin>(f =>
