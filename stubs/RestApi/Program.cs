@@ -26,7 +26,7 @@ namespace RestApi
         /// <summary>Arguments: the port, then optionally the database's connection string.</summary>
         public static void Main(string[] args)
         {
-            Start(int.Parse(args[0]), args.Length > 1 ? args[1] : "Host=127.0.0.1;Port=5432;Database=eldavio;Username=eldavio;Password=eldavio").Join();
+            Start(int.Parse(args[0]), args.Length > 1 ? args[1] : "Host=127.0.0.1;Port=5432;Database=backoffice;Username=backoffice;Password=backoffice").Join();
         }
 
         public static Thread Start(int port, string connectionString)
