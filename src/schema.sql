@@ -2,7 +2,7 @@
 
 create table operatori (id serial primary key, username text not null unique, password text not null, usergrant int not null default 0);
 create table configurazione (nome text primary key, valore text);
-create table mailbox (id serial primary key, destinatario text, template text, parametri text, allegato bytea, datainserimento timestamp not null default now());
+create table mailbox (id serial primary key, destinatario text, template text, parametri text, allegato bytea);
 
 -- Courses
 create table corsi (id serial primary key, titolo text, datainizio date, datafine date);

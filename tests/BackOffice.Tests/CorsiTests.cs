@@ -53,14 +53,12 @@ namespace EldaVio.Tests
             {
                 courses.Show();
                 Assert.Equal(2, courses.ListResult.Items.Count);
-                Select(courses.ListResult, "Cardiologia 2026");
-                Ui.Run(() => Ui.Invoke(courses, "sessioniToolStripMenuItem_Click"), Ui.Do<FormACSBrowser>(f =>
-                {
-                    Assert.Equal(new[] { "Prima giornata", "Modulo didattico" }, f.ListResult.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
-                    Assert.Equal("2 Risultati Filtrati!", Ui.Get<ToolStripStatusLabel>(f, "LBLAnpsInfo").Text);
-                    f.Close();
-                }));
             }
+            Ui.FromCourse<FormACSBrowser>("Cardiologia 2026", "sessioniToolStripMenuItem_Click", f =>
+            {
+                Assert.Equal(new[] { "Prima giornata", "Modulo didattico" }, f.ListResult.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
+                Assert.Equal("2 Risultati Filtrati!", Ui.Get<ToolStripStatusLabel>(f, "LBLAnpsInfo").Text);
+            });
         }
 
         [Fact]

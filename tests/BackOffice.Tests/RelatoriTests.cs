@@ -3,7 +3,6 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using EldaVio.Browser;
 using POLibrary.Model;
 using POLibrary.Model.DataAccessLayer;
 using TCS.Desk.Code.Enums;
@@ -44,17 +43,11 @@ namespace EldaVio.Tests
         [Fact]
         public void Relatori_of_a_course_lists_its_speakers()
         {
-            using (FormANCBrowser courses = new FormANCBrowser(0, CMDGUIFormMode.READ_DATA_ONLY))
+            Ui.FromCourse<FormARSBrowser>("Cardiologia 2026", "relatoriToolStripMenuItem_Click", f =>
             {
-                courses.Show();
-                courses.ListResult.Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == "Cardiologia 2026").Selected = true;
-                Ui.Run(() => Ui.Invoke(courses, "relatoriToolStripMenuItem_Click"), Ui.Do<FormARSBrowser>(f =>
-                {
-                    Assert.Equal(new[] { "Rossi Mario", "Bianchi Luca" }, f.ListResult.Items.Cast<ListViewItem>().Select(i => i.SubItems[3].Text));
-                    Assert.Equal("2 Risultati Filtrati!", Ui.Get<ToolStripStatusLabel>(f, "LBLAnpsInfo").Text);
-                    f.Close();
-                }));
-            }
+                Assert.Equal(new[] { "Rossi Mario", "Bianchi Luca" }, f.ListResult.Items.Cast<ListViewItem>().Select(i => i.SubItems[3].Text));
+                Assert.Equal("2 Risultati Filtrati!", Ui.Get<ToolStripStatusLabel>(f, "LBLAnpsInfo").Text);
+            });
         }
 
         [Fact]

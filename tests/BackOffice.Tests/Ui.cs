@@ -125,6 +125,21 @@ namespace EldaVio.Tests
             return texts;
         }
 
+        /// <summary>Opens Gestione Corsi, selects the course and runs one item of its context menu.</summary>
+        public static void FromCourse<T>(string course, string handler, Action<T> check) where T : Form
+        {
+            using (Browser.FormANCBrowser courses = new Browser.FormANCBrowser(0, TCS.Desk.Code.Enums.CMDGUIFormMode.READ_DATA_ONLY))
+            {
+                courses.Show();
+                courses.ListResult.Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == course).Selected = true;
+                Run(() => Invoke(courses, handler), Do<T>(f =>
+                {
+                    check(f);
+                    f.Close();
+                }));
+            }
+        }
+
         public static Action<Form> Login(string user, string password)
         {
             return Do<FormLogin>(f =>
