@@ -62,6 +62,8 @@ namespace EldaVio
             catch (Exception ex)
             {
                 LogUtils.Instance.ReportError(ex);
+                MessageBox.Show("Errore importazione file.\n" + ex.Message, "Errore", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
             MessageBox.Show("Email accodate: " + sent + "\nIndirizzi scartati: " + skipped, "Invio Email", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
@@ -84,6 +86,7 @@ namespace EldaVio
             // 
             // lblSubject
             // 
+            this.lblSubject.AutoSize = true;
             this.lblSubject.Location = new System.Drawing.Point(12, 15);
             this.lblSubject.Text = "Oggetto";
             // 
@@ -95,6 +98,7 @@ namespace EldaVio
             // 
             // lblBody
             // 
+            this.lblBody.AutoSize = true;
             this.lblBody.Location = new System.Drawing.Point(12, 45);
             this.lblBody.Text = "Testo";
             // 

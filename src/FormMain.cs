@@ -1693,6 +1693,7 @@ namespace EldaVio
             this.mnuHelp.ShortcutKeys = System.Windows.Forms.Keys.F1;
             this.mnuHelp.Size = new System.Drawing.Size(137, 26);
             this.mnuHelp.Text = "Aiuto";
+            this.mnuHelp.Click += new System.EventHandler(this.mnuHelp_Click);
             // 
             // toolMain
             // 

@@ -10,7 +10,7 @@ namespace EldaVio
 {
     /// <summary>
     /// Import of an .xlsx chosen by the operator: each row after the header goes into the table,
-    /// its cells in the order of the columns; the count of stored rows is shown.
+    /// its cells in the order of the columns (blank rows are left out); the count of stored rows is shown.
     /// </summary>
     public class FormXlsImport : Form
     {
@@ -38,7 +38,8 @@ namespace EldaVio
             try
             {
                 string insert = "insert into " + table + " (" + string.Join(", ", columns) + ") values (" + string.Join(", ", columns.Select((c, i) => "@p" + i)) + ")";
-                foreach (IDictionary<string, object> row in MiniExcel.Query(fileName).Skip(1))
+                foreach (IDictionary<string, object> row in MiniExcel.Query(fileName).Skip(1).Cast<IDictionary<string, object>>()
+                    .Where(r => r.Values.Any(v => !string.IsNullOrWhiteSpace(Convert.ToString(v)))))
                 {
                     DAL.Execute(insert, row.Values.Select(v => v == null ? null : v.ToString()).Concat(Enumerable.Repeat<object>(null, columns.Length)).Take(columns.Length).ToArray());
                     count++;

@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using POLibrary.Model;
 using POLibrary.Model.DataAccessLayer;
+using TCS.Desk.Code.Utils;
 using TCS.Desk.Data;
 
 namespace EldaVio
@@ -18,6 +19,12 @@ namespace EldaVio
         public static void Main()
         {
             Application.EnableVisualStyles();
+            // An error in a handler is logged and shown, and the program goes on.
+            Application.ThreadException += (s, e) =>
+            {
+                LogUtils.Instance.ReportError(e.Exception);
+                MessageBox.Show(e.Exception.Message, "Errore", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            };
             Application.Run(new FormMain());
         }
     }

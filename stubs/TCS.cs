@@ -142,7 +142,10 @@ namespace TCS.Desk.UI.Forms
         {
         }
 
-        /// <summary>Fills ListResult from dt through ListColumns; each item's Tag holds its key.</summary>
+        /// <summary>
+        /// Fills ListResult from dt through ListColumns, each column as wide as its header or its
+        /// widest cell; each item's Tag holds its key.
+        /// </summary>
         protected void listBind(DataTable dt, string key = "Id")
         {
             ListResult.BeginUpdate();
@@ -156,6 +159,7 @@ namespace TCS.Desk.UI.Forms
                 ListResult.Items.Add(item);
             }
             ListResult.EndUpdate();
+            ListResult.AutoResizeColumns(ColumnHeaderAutoResizeStyle.HeaderSize);
         }
 
         public int ListResult_SelectedRowId

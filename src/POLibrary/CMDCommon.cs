@@ -60,10 +60,11 @@ namespace POLibrary.Model
         /// <summary>
         /// Queues each participant's certificate (idPartecipante -1: all of the session) to the
         /// participant and to the secretariat; a certificate that can't be made is logged.
+        /// The session id always filters: 0 finds no participant.
         /// </summary>
         public static void SendMailAttestatoSessione(int idCorso, int idSessione, int idPartecipante)
         {
-            DataTable dt = new SqlFilter().Add("idcorso", idCorso).Add("idsessione", idSessione).Add("id", idPartecipante, -1).Query("select id from partecipanti", "id");
+            DataTable dt = new SqlFilter().Add("idcorso", idCorso).Add("idsessione", idSessione, null).Add("id", idPartecipante, -1).Query("select id from partecipanti", "id");
             using (POWS.SecureWS pows = new POWS.SecureWS())
             using (POWebWS.WebWebService powebws = new POWebWS.WebWebService())
             {

@@ -120,7 +120,8 @@ namespace POLibrary.Model
 
     /// <summary>
     /// A file linked to a session (its Attachments) or to a speaker row (its FileCurriculum):
-    /// Save stores the content and the name on the record, Disassocia clears both.
+    /// Save stores the content and the name on the record (and fails, storing nothing, when the
+    /// record doesn't exist), Disassocia clears both.
     /// </summary>
     public class CMDATTAttachment
     {
@@ -149,9 +150,14 @@ namespace POLibrary.Model
         {
             try
             {
+                byte[] contenuto = File.ReadAllBytes(FilePath);
+                if (DAL.Execute(ReferenceUpdate, FileName, int.Parse(ReferenceId)) == 0)
+                {
+                    GetLastError = "Record " + ReferenceId + " inesistente.";
+                    return false;
+                }
                 DAL.Execute("insert into allegati (tipo, riferimento, idriferimento, nomefile, contenuto) values (@p0, @p1, @p2, @p3, @p4)",
-                    (int)Tipo, (int)Reference, ReferenceId, FileName, File.ReadAllBytes(FilePath));
-                DAL.Execute(ReferenceUpdate, FileName, int.Parse(ReferenceId));
+                    (int)Tipo, (int)Reference, ReferenceId, FileName, contenuto);
                 return true;
             }
             catch (Exception exc)

@@ -2,7 +2,8 @@
 // the port given on its command line and answers GET /Rest?parameters=<json> for the controllers
 // that the XLS import calls: SET_TABELLA inserts the row into the named table and answers its id;
 // PECPagDelete and PECETIIscrittiDelete empty their tables; any other controller, or a failed
-// insert, is answered "RSTERR" and changes nothing.
+// insert, is answered "RSTERR" and changes nothing. Like that server, which writes the values into
+// the SQL text, a doubled apostrophe is stored as one.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -82,7 +83,7 @@ namespace RestApi
                     string.Join(", ", row.Keys.Select((k, i) => "@p" + i)) + ") returning id", conn);
                 int n = 0;
                 foreach (string value in row.Values)
-                    cmd.Parameters.Add(new NpgsqlParameter("p" + n++, NpgsqlDbType.Unknown) { Value = value.Length == 0 ? (object)DBNull.Value : value });
+                    cmd.Parameters.Add(new NpgsqlParameter("p" + n++, NpgsqlDbType.Unknown) { Value = value.Length == 0 ? (object)DBNull.Value : value.Replace("''", "'") });
                 return "[{\"Id\":" + cmd.ExecuteScalar() + "}]";
             }
         }

@@ -153,6 +153,8 @@ namespace EldaVio.Tests
         [Fact]
         public void Invia_attestati_queues_a_certificate_for_each_participant_and_the_secretariat()
         {
+            CMDCommon.SendMailAttestatoSessione(corso, 0, -1);
+            Assert.Equal(0, Db.Count("mailbox"));
             Select(OpenSessions(), "Prima giornata");
             Ui.Invoke(browser, "inviaAttestatiToolStripMenuItem_Click");
             DataTable mails = DAL.Query("select destinatario, template, allegato from mailbox order by id");

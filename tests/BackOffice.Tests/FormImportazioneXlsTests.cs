@@ -67,7 +67,7 @@ namespace EldaVio.Tests
             string file = Xlsx.Write("Foglio1",
                 new object[] { "ID Flusso", "Posizione", "IUV", "Stato", "Codice Fiscale", "Nominativo", "Importo", "Pagato il", "Scadenza", "Fine Validità", "Anno" },
                 new object[] { "F1", "P1", "IUV1", "PAGATO", "RSSMRA70A01H703X", "Rossi & figli", "150.5", new DateTime(2024, 3, 1), "-", new DateTime(2024, 12, 31), "2024" },
-                new object[] { "F1", "P2", "IUV2", "DA PAGARE", "BNCLCU80B02H703Y", "Bianchi", "150.5", null, new DateTime(2024, 6, 30), "-", "2024" });
+                new object[] { "F1", "P2", "IUV2", "DA PAGARE", "BNCLCU80B02H703Y", "D'Amico", "150.5", null, new DateTime(2024, 6, 30), "-", "2024" });
 
             Import("Pagamenti", Ui.File(file), Ui.Message());
 
@@ -78,6 +78,7 @@ namespace EldaVio.Tests
             Assert.Equal(new DateTime(2024, 3, 1), dt.Rows[0]["datapagamento"]);
             Assert.Equal(DateTime.MinValue, dt.Rows[0]["datascadenza"]);
             Assert.Equal(DBNull.Value, dt.Rows[1]["datapagamento"]);
+            Assert.Equal("D'Amico", dt.Rows[1]["nominativo"]);
         }
 
         [Fact]

@@ -53,7 +53,7 @@ namespace EldaVio.Tests
         [InlineData("importaIscrittiToolStripMenuItem_Click", "iscritti", 0)]
         public void Imports_store_the_rows_after_the_header_and_report_the_count(string handler, string table, int rows)
         {
-            string file = Xlsx.Write("Foglio1", new object[][] { new object[] { "Codice Fiscale", "Cognome", "Nome" } }
+            string file = Xlsx.Write("Foglio1", new object[][] { new object[] { "Codice Fiscale", "Cognome", "Nome" }, new object[3] }
                 .Concat(Enumerable.Range(1, rows).Select(i => new object[] { "CF" + i, "Cognome" + i, "Nome" + i })).ToArray());
             Ui.Run(() => Ui.Invoke(main, handler), Ui.Do<FormXlsImport>(f => Ui.Click(f, "btnXlsImport")), Ui.File(file), Ui.Message(),
                 Ui.Do<FormXlsImport>(f =>
@@ -61,7 +61,7 @@ namespace EldaVio.Tests
                     Assert.Equal(rows.ToString(), f.Controls.Find("txtRecElaborati", true)[0].Text);
                     f.Close();
                 }));
-            Assert.Equal(rows, Db.Count(table + " where cognome like 'Cognome%'"));
+            Assert.Equal(rows, Db.Count(table));
         }
 
         [Fact]

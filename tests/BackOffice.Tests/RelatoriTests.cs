@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using POLibrary.Model;
 using POLibrary.Model.DataAccessLayer;
+using POLibrary.Model.Types;
 using TCS.Desk.Code.Enums;
 using Xunit;
 
@@ -78,10 +79,12 @@ namespace EldaVio.Tests
         {
             string file = Path.Combine(Path.GetTempPath(), "cv_rossi.txt");
             File.WriteAllText(file, "Curriculum");
+            Assert.False(new CMDATTAttachment(CMDDATTipoAllegati.ANRCurriculum, "cv_rossi.txt", file, CMDDATReferenceAllegato.ANRARS, "0").Save());
             Open(rigaRossi);
             Ui.Run(() => Ui.Invoke(browser, "allegaCurriculumToolStripMenuItem_Click"),
                 Ui.Do<FormAttachment>(f => Ui.Click(f, "btnBrowse")), Ui.File(file), Ui.Do<FormAttachment>(f => Ui.Click(f, "btnOK")), Ui.Message());
             Assert.Equal("cv_rossi.txt", browser.ListResult.Items.Cast<ListViewItem>().Single(i => i.Text == rigaRossi.ToString()).SubItems[4].Text);
+            Assert.Equal(1, Db.Count("allegati"));
         }
 
         [Fact]
