@@ -125,10 +125,6 @@ namespace TCS.Desk.UI.Forms
 
         public CMDGUIFormResult Result { get; set; }
 
-        public FormBrowser()
-        {
-        }
-
         public FormBrowser(CMDGUIFormMode mode)
         {
             Mode = mode;

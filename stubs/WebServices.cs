@@ -11,7 +11,7 @@ namespace POLibrary.POWS
     {
         public string GetConfig(string name)
         {
-            return Convert.ToString(DAL.Scalar("select valore from configurazione where nome = @p0", name));
+            return new Model.ConfigElem(name, false).Valore;
         }
 
         /// <summary>Queues a mail with its template, parameters and attachment; returns its id.</summary>
