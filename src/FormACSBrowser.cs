@@ -536,16 +536,18 @@ namespace EldaVio {
             CMDACS acs = new CMDACS();
             // The list is not searched again here, so the Attiva column keeps its old value until
             // the next Search.
-            acs.Load(ListResult_SelectedRowId);
+            if (!acs.Load(ListResult_SelectedRowId)) return;
             acs.IsOnAir = 1;
-            acs.Save();
-            MessageBox.Show("La sessione " + acs.Descrizione + " è on Air", "Attivazione Sessione");
+            if (acs.Save())
+                MessageBox.Show("La sessione " + acs.Descrizione + " è on Air", "Attivazione Sessione");
+            else
+                MessageBox.Show(string.Format("Errore in fase di salvataggio.\nUltimo errore: {0}\n\nRipetere l'operazione.", acs.GetLastError), "Errore", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         private void disattivaSessioneToolStripMenuItem_Click(object sender, EventArgs e)
         {
             CMDACS acs = new CMDACS();
-            acs.Load(ListResult_SelectedRowId);
+            if (!acs.Load(ListResult_SelectedRowId)) return;
             acs.IsOnAir = 0;
             acs.Save();
         }

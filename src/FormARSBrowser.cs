@@ -306,6 +306,7 @@ namespace EldaVio
         }
         private void gestioneRelatoreToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (lvResult.SelectedItems.Count == 0) return;
             CMDARS obj = new CMDARS();
 
             CMDGUIFormResult res;

@@ -49,34 +49,42 @@ namespace EldaVio
                 return;
 
             var path = filename;
-
-            // Any text other than "Pagamenti" takes the members branch, including an empty choice
-            // or text typed into the combo box.
-            if (cmBImptype.Text == "Pagamenti")
-            {
-                var fileName = System.IO.Path.GetFileNameWithoutExtension(path);
-                var connectionString = string.Format(
-                   "Provider=Microsoft.ACE.OLEDB.12.0;Data Source={0};Extended Properties='Excel 12.0;HDR=no'", path);
-
-
-                // HDR=no makes ACE name the columns F1, F2, … and return the header row as data,
-                // which the loop skips by its first-cell text. Rows with an empty second or third
-                // cell are left out here, so blank trailing rows never reach the server.
-                dtMessage = GetDataTable("SELECT * from [Foglio1$] where f2 is not null and f3 is not null", connectionString);
-                // The server data is cleared before any row is sent. This runs outside the try
-                // below, so an exception here is not reported by the import error message.
-                Delete_Tab("PECPagDelete");
-            }
-            else
-            {
-                var connectionString = string.Format(
-                   "Provider=Microsoft.ACE.OLEDB.12.0;Data Source={0};Extended Properties='Excel 12.0;HDR=no'", path);
-                dtMessage = GetDataTable("SELECT * from [Foglio1$] where f2 is not null and f3 is not null", connectionString);
-                Delete_Tab("PECETIIscrittiDelete");
-            }
+            // A second click while the loop below runs would clear the server data again.
+            btnXlsImport.Enabled = false;
 
             try
             {
+                // Any text other than "Pagamenti" takes the members branch, including an empty choice
+                // or text typed into the combo box.
+                if (cmBImptype.Text == "Pagamenti")
+                {
+                    var fileName = System.IO.Path.GetFileNameWithoutExtension(path);
+                    var connectionString = string.Format(
+                       "Provider=Microsoft.ACE.OLEDB.12.0;Data Source={0};Extended Properties='Excel 12.0;HDR=no'", path);
+
+
+                    // HDR=no makes ACE name the columns F1, F2, … and return the header row as data,
+                    // which the loop skips by its first-cell text. Rows with an empty second or third
+                    // cell are left out here, so blank trailing rows never reach the server.
+                    dtMessage = GetDataTable("SELECT * from [Foglio1$] where f2 is not null and f3 is not null", connectionString);
+                    // Every date is read before the server data is cleared, so a cell that is not a
+                    // date ends the import with the old data kept.
+                    foreach (DataRow dr in dtMessage.Rows)
+                        if (dr["f1"].ToString() != "ID Flusso")
+                            foreach (string f in new[] { "F8", "F9", "F10" })
+                                if (dr[f] != DBNull.Value && (f == "F8" || dr[f].ToString() != "-")) Convert.ToDateTime(dr[f]);
+                    Delete_Tab("PECPagDelete");
+                }
+                else
+                {
+                    var connectionString = string.Format(
+                       "Provider=Microsoft.ACE.OLEDB.12.0;Data Source={0};Extended Properties='Excel 12.0;HDR=no'", path);
+                    dtMessage = GetDataTable("SELECT * from [Foglio1$] where f2 is not null and f3 is not null", connectionString);
+                    foreach (DataRow dr in dtMessage.Rows)
+                        if (dr["f1"].ToString() != "Codice Fiscale" && dr["F6"].ToString() != "-") Convert.ToDateTime(dr["F6"]);
+                    Delete_Tab("PECETIIscrittiDelete");
+                }
+
                 foreach (DataRow dr in dtMessage.Rows)
                 {
                     // Lets the counter repaint while this synchronous loop holds the UI thread.
@@ -94,9 +102,9 @@ namespace EldaVio
                         { continue; }
                         else
                         {
-                            salvapagamento(dr);
-                            // The count rises whatever salvapagamento returns, so it counts rows
-                            // sent, not rows the server accepted.
+                            // Only rows the server accepted are counted; a refused row ends the
+                            // import with the error message.
+                            if (salvapagamento(dr) == 0) throw new Exception("RSTERR");
                             record_elaborati = record_elaborati + 1;
                         }
                     }
@@ -107,14 +115,15 @@ namespace EldaVio
                         { continue; }
                         else
                         {
-                            salvaiscritti(dr); record_elaborati = record_elaborati + 1;
+                            if (salvaiscritti(dr) == 0) throw new Exception("RSTERR");
+                            record_elaborati = record_elaborati + 1;
                         }
 
                     }
 
                 }
 
-                // Runs only for payments, and only when every row was sent without an exception.
+                // Runs only for payments, and only when the server accepted every row.
                 if (cmBImptype.Text == "Pagamenti") Delete_Tab("pecpagamentidelete");
 
                 System.Windows.Forms.MessageBox.Show("Importazione effettuata con successo ");
@@ -123,6 +132,7 @@ namespace EldaVio
             {
                 System.Windows.Forms.MessageBox.Show("Errore importazione file");
             }
+            btnXlsImport.Enabled = true;
 
             System.Windows.Forms.Application.DoEvents();
 

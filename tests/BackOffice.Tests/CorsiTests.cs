@@ -112,7 +112,11 @@ namespace EldaVio.Tests
         [Fact]
         public void Attiva_puts_the_session_on_air()
         {
-            Select(OpenSessions(), "Prima giornata");
+            TCSListView list = OpenSessions();
+            list.SelectedItems.Clear();
+            Ui.Run(() => { Ui.Invoke(browser, "attivaSessioneToolStripMenuItem_Click"); Ui.Invoke(browser, "disattivaSessioneToolStripMenuItem_Click"); });
+            Assert.Equal(3, Db.Count("corsisessioni"));
+            Select(list, "Prima giornata");
             Ui.Run(() => Ui.Invoke(browser, "attivaSessioneToolStripMenuItem_Click"), Ui.Message());
             Assert.Equal("La sessione Prima giornata è on Air", Ui.Messages[0]);
             browser.Search(true);

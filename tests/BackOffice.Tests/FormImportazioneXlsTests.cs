@@ -82,13 +82,14 @@ namespace EldaVio.Tests
         }
 
         [Fact]
-        public void A_row_the_server_refuses_is_counted_but_not_stored()
+        public void A_row_the_server_refuses_shows_the_import_error_and_is_not_counted()
         {
             string file = Xlsx.Write("Foglio1", new object[] { "F1", "P1", "IUV1", "PAGATO", "CF", "Rossi", "non un numero", null, "-", "-", "2024" });
 
             Import("Pagamenti", Ui.File(file), Ui.Message());
 
-            Assert.Equal("1", form.Controls.Find("txtRecElaborati", true)[0].Text);
+            Assert.Equal("Errore importazione file", Ui.Messages[0]);
+            Assert.Equal("0", form.Controls.Find("txtRecElaborati", true)[0].Text);
             Assert.Equal(0, Db.Count("pecpagamenti"));
         }
 
@@ -101,11 +102,20 @@ namespace EldaVio.Tests
         }
 
         [Fact]
-        public void A_date_cell_holding_text_shows_the_import_error()
+        public void A_date_cell_holding_text_or_a_file_that_is_no_sheet_shows_the_import_error_and_keeps_the_old_data()
         {
-            string file = Xlsx.Write("Foglio1", new object[] { "RSSMRA70A01H703X", "Rossi", "Mario", "", "", "ieri" });
+            Db.Insert("insert into etiscritti (codicefiscale) values ('VECCHIO')");
+            string file = Xlsx.Write("Foglio1",
+                new object[] { "BNCLCU80B02H703Y", "Bianchi", "Luca", "", "", "-" },
+                new object[] { "RSSMRA70A01H703X", "Rossi", "Mario", "", "", "ieri" });
             Import("Iscritti", Ui.File(file), Ui.Message());
             Assert.Equal("Errore importazione file", Ui.Messages[0]);
+
+            string text = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "iscritti.txt");
+            System.IO.File.WriteAllText(text, "non un foglio");
+            Import("Iscritti", Ui.File(text), Ui.Message());
+            Assert.Equal("Errore importazione file", Ui.Messages[0]);
+            Assert.Equal("VECCHIO", DAL.Scalar("select string_agg(codicefiscale, ',') from etiscritti"));
         }
     }
 }

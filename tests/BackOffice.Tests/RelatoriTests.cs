@@ -90,7 +90,10 @@ namespace EldaVio.Tests
         [Fact]
         public void Gestione_Relatore_changes_the_speaker_email()
         {
-            Open(rigaRossi);
+            Open();
+            browser.ListResult.SelectedItems.Clear();
+            Ui.Run(() => Ui.Invoke(browser, "gestioneRelatoreToolStripMenuItem_Click"));
+            browser.ListResult.Items[0].Selected = true;
             Ui.Run(() => Ui.Invoke(browser, "gestioneRelatoreToolStripMenuItem_Click"), Ui.Do<FormARSDetail>(f =>
             {
                 Ui.Set(f, "txtEmail", "mario.rossi@mail.it");
