@@ -60,7 +60,7 @@ namespace EldaVio
             CBTipoRicerca.SelectedItem = "Ingressi";
             tiporicerca = 1;
 
-            DataTable er = POLibrary.Model.CMDCommon.ACSGet(0, idcorso, string.Empty, DateTime.MinValue, DateTime.MinValue, DateTime.MinValue, DateTime.MinValue, 0, 0, string.Empty, string.Empty,0,-1,-1,-1);
+            DataTable dtSessioni = POLibrary.Model.CMDCommon.ACSGet(0, idcorso, string.Empty, DateTime.MinValue, DateTime.MinValue, DateTime.MinValue, DateTime.MinValue, 0, 0, string.Empty, string.Empty,0,-1,-1,-1);
 
             DataTable data = new DataTable();
 
@@ -76,14 +76,14 @@ namespace EldaVio
 
             data.Rows.Add(row);
 
-            for (int i = 0; i < er.Rows.Count; i++)
+            for (int i = 0; i < dtSessioni.Rows.Count; i++)
             {
                 row = data.NewRow();
 
                 // Each row needs "Id" and "Descrizione". A DBNull Id throws here, outside any try,
                 // so the form fails to construct.
-                row["Id"] = Convert.ToInt32(er.Rows[i]["Id"]);
-                row["Descrizione"] = er.Rows[i]["Descrizione"].ToString();
+                row["Id"] = Convert.ToInt32(dtSessioni.Rows[i]["Id"]);
+                row["Descrizione"] = dtSessioni.Rows[i]["Descrizione"].ToString();
                
                 data.Rows.Add(row);
             }
@@ -109,13 +109,11 @@ namespace EldaVio
                 if (CBTipoRicerca.SelectedItem.ToString() == "Tempo Reale") tiporicerca = 3;
 
 
-                DataTable dtBanca = new DataTable();
-
-                dtBanca = POLibrary.Model.CMDCommon.ANCGet(m_lastSearch.IdCorso);
+                DataTable dtCorso = POLibrary.Model.CMDCommon.ANCGet(m_lastSearch.IdCorso);
 
                 // Throws when the course has no row. The catch below logs it and leaves the list
                 // unchanged.
-                LBLCorso.Text = dtBanca.Rows[0]["Titolo"].ToString();
+                LBLCorso.Text = dtCorso.Rows[0]["Titolo"].ToString();
 
                 if (cbxSessione.SelectedIndex > 0)
                 {
@@ -184,9 +182,9 @@ namespace EldaVio
 
             // Reads the file back from the desktop. ReadAllBytes throws if no file exists at that
             // path.
-            string url = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), "Presenze.pdf");
+            string fileName = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), "Presenze.pdf");
 
-            PrintAndOpenFile(System.IO.File.ReadAllBytes(url));
+            PrintAndOpenFile(System.IO.File.ReadAllBytes(fileName));
         }
 
         private void splitContent_Panel2_Paint(object sender, PaintEventArgs e)
