@@ -40,15 +40,14 @@ namespace EldaVio
 
             DataTable dtMessage = null;
 
-            var MessageImportBox = w_ofd.ShowDialog(this);
+            DialogResult diaResult = w_ofd.ShowDialog(this);
             // The file name is read before the dialog is disposed. A cancel returns before any
             // server data is cleared.
             string filename = w_ofd.FileName;
             w_ofd.Dispose();
-            if (MessageImportBox != DialogResult.OK)
+            if (diaResult != DialogResult.OK)
                 return;
 
-            var path = filename;
             // A second click while the loop below runs would clear the server data again.
             btnXlsImport.Enabled = false;
 
@@ -58,9 +57,8 @@ namespace EldaVio
                 // or text typed into the combo box.
                 if (cmBImptype.Text == "Pagamenti")
                 {
-                    var fileName = System.IO.Path.GetFileNameWithoutExtension(path);
                     var connectionString = string.Format(
-                       "Provider=Microsoft.ACE.OLEDB.12.0;Data Source={0};Extended Properties='Excel 12.0;HDR=no'", path);
+                       "Provider=Microsoft.ACE.OLEDB.12.0;Data Source={0};Extended Properties='Excel 12.0;HDR=no'", filename);
 
 
                     // HDR=no makes ACE name the columns F1, F2, … and return the header row as data,
@@ -78,7 +76,7 @@ namespace EldaVio
                 else
                 {
                     var connectionString = string.Format(
-                       "Provider=Microsoft.ACE.OLEDB.12.0;Data Source={0};Extended Properties='Excel 12.0;HDR=no'", path);
+                       "Provider=Microsoft.ACE.OLEDB.12.0;Data Source={0};Extended Properties='Excel 12.0;HDR=no'", filename);
                     dtMessage = GetDataTable("SELECT * from [Foglio1$] where f2 is not null and f3 is not null", connectionString);
                     foreach (DataRow dr in dtMessage.Rows)
                         if (dr["f1"].ToString() != "Codice Fiscale" && dr["F6"].ToString() != "-") Convert.ToDateTime(dr["F6"]);
@@ -170,21 +168,17 @@ namespace EldaVio
         {
             List<POLibrary.Utils.Utils.Parametro> paramList = new List<POLibrary.Utils.Utils.Parametro>();
             string ParamJsonString = String.Empty;
-            string MethodParam = String.Empty;
-
-            List<POLibrary.Utils.Utils.ParametroTabella> param_output = new List<POLibrary.Utils.Utils.ParametroTabella>();
 
             // The configured base address is joined directly to "Rest", so it must carry any
             // trailing separator itself.
             string URIapi = new POLibrary.Model.ConfigElem("RestApiUri", false).Valore;
 
-            paramList = new List<POLibrary.Utils.Utils.Parametro>();
             paramList.Add(new POLibrary.Utils.Utils.Parametro { paramkey = "action", paramvalue = "GET" });
             paramList.Add(new POLibrary.Utils.Utils.Parametro { paramkey = "controller", paramvalue = tablename });
             ParamJsonString = Newtonsoft.Json.JsonConvert.SerializeObject(paramList);
 
-            object JSonServerGet = POLibrary.Model.RestRequest.GETRequest(URIapi + "Rest?parameters=" + ParamJsonString, "", "");
-            DataTable dtrstcons = (DataTable)Newtonsoft.Json.JsonConvert.DeserializeObject(JSonServerGet.ToString(), (typeof(DataTable)));
+            string JSonServerGet = POLibrary.Model.RestRequest.GETRequest(URIapi + "Rest?parameters=" + ParamJsonString, "", "");
+            DataTable dtrstcons = Newtonsoft.Json.JsonConvert.DeserializeObject<DataTable>(JSonServerGet);
             return 1;
         }
 
@@ -203,12 +197,9 @@ namespace EldaVio
 
             string URIapi = new POLibrary.Model.ConfigElem("RestApiUri", false).Valore;
 
-            paramList = new List<POLibrary.Utils.Utils.Parametro>();
             paramList.Add(new POLibrary.Utils.Utils.Parametro { paramkey = "action", paramvalue = "GET" });
             paramList.Add(new POLibrary.Utils.Utils.Parametro { paramkey = "controller", paramvalue = "SET_TABELLA" });
 
-
-            param_output = new List<POLibrary.Utils.Utils.ParametroTabella>();
             param_output.Add(new POLibrary.Utils.Utils.ParametroTabella("tabella", "PECpagamenti"));
             param_output.Add(new POLibrary.Utils.Utils.ParametroTabella("IDFlusso", dr["F1"].ToString()));
             param_output.Add(new POLibrary.Utils.Utils.ParametroTabella("IDPosizioneDebitoria", dr["F2"].ToString()));
@@ -232,8 +223,8 @@ namespace EldaVio
             paramList.Add(new POLibrary.Utils.Utils.Parametro { paramkey = "parametro", paramvalue = MethodParam });
             ParamJsonString = Newtonsoft.Json.JsonConvert.SerializeObject(paramList);
 
-            object JSonServerGet = POLibrary.Model.RestRequest.GETRequest(URIapi + "Rest?parameters=" + ParamJsonString, "", "");
-            DataTable dtrstcons = (DataTable)Newtonsoft.Json.JsonConvert.DeserializeObject(JSonServerGet.ToString(), (typeof(DataTable)));
+            string JSonServerGet = POLibrary.Model.RestRequest.GETRequest(URIapi + "Rest?parameters=" + ParamJsonString, "", "");
+            DataTable dtrstcons = Newtonsoft.Json.JsonConvert.DeserializeObject<DataTable>(JSonServerGet);
             // "RSTERR" in the first cell of the reply maps to 0. Any other value must parse as an
             // int, and an empty reply table throws into the caller's catch.
             if (dtrstcons.Rows[0][0].ToString() == "RSTERR")
@@ -259,12 +250,9 @@ namespace EldaVio
 
             string URIapi = new POLibrary.Model.ConfigElem("RestApiUri", false).Valore;
 
-            paramList = new List<POLibrary.Utils.Utils.Parametro>();
             paramList.Add(new POLibrary.Utils.Utils.Parametro { paramkey = "action", paramvalue = "GET" });
             paramList.Add(new POLibrary.Utils.Utils.Parametro { paramkey = "controller", paramvalue = "SET_TABELLA" });
 
-
-            param_output = new List<POLibrary.Utils.Utils.ParametroTabella>();
             param_output.Add(new POLibrary.Utils.Utils.ParametroTabella("tabella", "ETIscritti"));
             param_output.Add(new POLibrary.Utils.Utils.ParametroTabella("CodiceFiscale", dr["F1"].ToString()));
             param_output.Add(new POLibrary.Utils.Utils.ParametroTabella("Cognome", dr["F2"].ToString()));
@@ -283,8 +271,8 @@ namespace EldaVio
             paramList.Add(new POLibrary.Utils.Utils.Parametro { paramkey = "parametro", paramvalue = MethodParam });
             ParamJsonString = Newtonsoft.Json.JsonConvert.SerializeObject(paramList);
 
-            object JSonServerGet = POLibrary.Model.RestRequest.GETRequest(URIapi + "Rest?parameters=" + ParamJsonString, "", "");
-            DataTable dtrstcons = (DataTable)Newtonsoft.Json.JsonConvert.DeserializeObject(JSonServerGet.ToString(), (typeof(DataTable)));
+            string JSonServerGet = POLibrary.Model.RestRequest.GETRequest(URIapi + "Rest?parameters=" + ParamJsonString, "", "");
+            DataTable dtrstcons = Newtonsoft.Json.JsonConvert.DeserializeObject<DataTable>(JSonServerGet);
             if (dtrstcons.Rows[0][0].ToString() == "RSTERR")
             {
                 return 0;
