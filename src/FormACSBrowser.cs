@@ -390,17 +390,17 @@ namespace EldaVio {
 
         private void tsbUpdate_Click(object sender, EventArgs e)
         {
-            CMDACS A = new CMDACS();
+            CMDACS acs = new CMDACS();
 
-            if (!A.Load(ListResult_SelectedRowId)) return;
+            if (!acs.Load(ListResult_SelectedRowId)) return;
 
             CMDGUIFormResult Result;
             // Update passes -1 here, where insert passes IdCorso.
-            using (FormACS FAGE = new FormACS(A, CMDGUIFormMode.Update, -1))
+            using (FormACS fACS = new FormACS(acs, CMDGUIFormMode.Update, -1))
             {
-                FAGE.ShowDialog(this);
+                fACS.ShowDialog(this);
                 // The result is read inside the using block, before the dialog is disposed.
-                Result = FAGE.Result;
+                Result = fACS.Result;
             }
 
             // refresh display, if needed
@@ -417,11 +417,11 @@ namespace EldaVio {
                                 MessageBoxButtons.YesNo, 
                                 MessageBoxIcon.Warning) != DialogResult.Yes) return;
 
-            CMDACS A = new CMDACS();
+            CMDACS acs = new CMDACS();
 
             // The id is parsed from the first sub-item. This holds only while "Id" stays the first
             // bound column. The button is enabled only when a row is selected.
-            if (A.Delete(int.Parse(lvResult.SelectedItems[0].SubItems[0].Text)))
+            if (acs.Delete(int.Parse(lvResult.SelectedItems[0].SubItems[0].Text)))
                 MessageBox.Show("Record cancellato con successo.", "Informazione", MessageBoxButtons.OK, MessageBoxIcon.Information);
             else
                 MessageBox.Show("Errore in fase di cancellazione.\nRipetere l'operazione.", "Errore", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -459,12 +459,12 @@ namespace EldaVio {
                 tsbDelete.Enabled = false;
             }
 
-            CMDACS A = new CMDACS();
+            CMDACS acs = new CMDACS();
 
-            A.Load(ListResult_SelectedRowId);
+            acs.Load(ListResult_SelectedRowId);
             // Activate, deactivate and send certificates are enabled only when the loaded
             // session's ElementoDidattico is 0.
-            attivaSessioneToolStripMenuItem.Enabled = disattivaSessioneToolStripMenuItem.Enabled = inviaAttestatiToolStripMenuItem.Enabled = (A.ElementoDidattico == 0);
+            attivaSessioneToolStripMenuItem.Enabled = disattivaSessioneToolStripMenuItem.Enabled = inviaAttestatiToolStripMenuItem.Enabled = (acs.ElementoDidattico == 0);
             
         }
 
@@ -504,12 +504,12 @@ namespace EldaVio {
         private void tsbInsert_Click_1(object sender, EventArgs e)
         {
             CMDGUIFormResult Result;
-            CMDACS A=new CMDACS();
+            CMDACS acs = new CMDACS();
 
-            using (FormACS FAGE = new FormACS(A, CMDGUIFormMode.Insert, IdCorso))
+            using (FormACS fACS = new FormACS(acs, CMDGUIFormMode.Insert, IdCorso))
             {
-                FAGE.ShowDialog(this);
-                Result = FAGE.Result;
+                fACS.ShowDialog(this);
+                Result = fACS.Result;
             }
 
             // Cancelling the dialog skips the reload.

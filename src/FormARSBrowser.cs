@@ -118,7 +118,7 @@ namespace EldaVio
             if (lvResult.SelectedItems.Count > 0)
                 idCorso = Convert.ToInt32(lvResult.SelectedItems[0].SubItems[1].Text);
             else
-                idCorso = Convert.ToInt32(m_lastSearch.IdCorso);
+                idCorso = m_lastSearch.IdCorso;
 
             CMDARS obj = new CMDARS();
             obj.IdCorso = idCorso;
@@ -270,7 +270,7 @@ namespace EldaVio
             using (POLibrary.POWS.SecureWS pows = new POLibrary.POWS.SecureWS())
             {
                 // Read once, before the loop, and reused for every participant.
-                var segeteriaMail = pows.GetConfig("SegreteriaECMMail");
+                var segreteriaMail = pows.GetConfig("SegreteriaECMMail");
 
                 using (POLibrary.POWebWS.WebWebService powebws = new POLibrary.POWebWS.WebWebService())
                 {
@@ -289,7 +289,7 @@ namespace EldaVio
                             // The same template, parameters and attachment go to both recipients,
                             // so the secretariat gets an identical copy.
                             pows.MailBoxSetAtt(0, anp.Mail, "coursecertificate.html", POLibrary.Emails.SpoolerUtils.GetParams_CourseCertificate(anp), 0, data, false);
-                            pows.MailBoxSetAtt(0, segeteriaMail, "coursecertificate.html", POLibrary.Emails.SpoolerUtils.GetParams_CourseCertificate(anp), 0, data, false);
+                            pows.MailBoxSetAtt(0, segreteriaMail, "coursecertificate.html", POLibrary.Emails.SpoolerUtils.GetParams_CourseCertificate(anp), 0, data, false);
                             MessageBox.Show("l'attestato al partecipante " + anp.Nome + " " + anp.Cognome + " è stato correttamente inviato", "Invio Attestato");
                         }
                         else
@@ -375,7 +375,7 @@ namespace EldaVio
 
                 using (POLibrary.POWS.SecureWS pows = new POLibrary.POWS.SecureWS())
                 {
-                    string segeteriaMail = pows.GetConfig("SegreteriaECMMail");
+                    string segreteriaMail = pows.GetConfig("SegreteriaECMMail");
 
                     if (fileName.Length == 0)
                     {
@@ -385,7 +385,7 @@ namespace EldaVio
                         // secretariat's copy.
                         string par = POLibrary.Emails.SpoolerUtils.GetParams_CourseCertificate(_ars, _anr);
                         pows.MailBoxSetAtt(0, _anr.Email, "coursecertificaterelatore.html", par, 0, data, false);
-                        pows.MailBoxSetAtt(0, segeteriaMail, "coursecertificaterelatore.html", par, 0, data, false);
+                        pows.MailBoxSetAtt(0, segreteriaMail, "coursecertificaterelatore.html", par, 0, data, false);
 
 
                         MessageBox.Show("l'attestato al relatore " + _anr.Nome + " " + _anr.Cognome + " è stato correttamente inviato", "Invio Attestato");
