@@ -96,7 +96,7 @@ namespace EldaVio
 				SetWorking(false);
 		}
 
-			private void mnuGestioneCorsiMange_Click(object sender, EventArgs e)
+			private void mnuGestioneCorsiManage_Click(object sender, EventArgs e)
 			{
 					SetWorking(true);
 
@@ -295,7 +295,6 @@ namespace EldaVio
 							if (diaResult != DialogResult.OK) return;
 
 							byte[] fileData = File.ReadAllBytes(strFilename);
-							string rwr = string.Empty;
 					}
 					catch (Exception exc)
 					{
@@ -1527,7 +1526,7 @@ namespace EldaVio
             this.mnuGestioneCorsiManage.Name = "mnuGestioneCorsiManage";
             this.mnuGestioneCorsiManage.Size = new System.Drawing.Size(179, 26);
             this.mnuGestioneCorsiManage.Text = "Gestione Corsi";
-            this.mnuGestioneCorsiManage.Click += new System.EventHandler(this.mnuGestioneCorsiMange_Click);
+            this.mnuGestioneCorsiManage.Click += new System.EventHandler(this.mnuGestioneCorsiManage_Click);
             // 
             // gestioneSOToolStripMenuItem
             // 
